@@ -10,6 +10,9 @@ public class SettingFormTests : Ui
 {
     static readonly ConfigObject Custom = Port(null, "/dev/ttyS7", 19200, 7, 2, "Odd", 300, 20, "CR");
 
+    static string[] AdcBoxes(SettingForm form) =>
+        new[] { "textBox_adcExternOffset", "textBox_adcExternInterval", "textBox_ntcOffset", "textBox_ntcInterval" }.Select(b => Field<TextBox>(form, b).Text).ToArray();
+
     static SettingForm ShowSettingForm()
     {
         SettingForm form = new SettingForm();
@@ -36,8 +39,7 @@ public class SettingFormTests : Ui
         Assert.Equal(Json(Port(null, "COM4", 9600, 8, 2, "Even", 0, 255, "LF")), Json(Field<UserControlSetting>(form, "userControlSetting_com3").getObject()));
         Assert.Equal(new[] { "comboBox_port", "comboBox_baudrate" },
             host.Controls.Cast<Control>().Where(c => !(c is Label) && c.Enabled).Select(c => c.Name).ToArray());
-        Assert.Equal(new[] { "7", "3", "9", "4" },
-            new[] { "textBox_adcExternOffset", "textBox_adcExternInterval", "textBox_ntcOffset", "textBox_ntcInterval" }.Select(b => Field<TextBox>(form, b).Text).ToArray());
+        Assert.Equal(new[] { "7", "3", "9", "4" }, AdcBoxes(form));
     }
 
     [Fact]
@@ -50,8 +52,7 @@ public class SettingFormTests : Ui
         Click(form, "button_Default");
 
         Assert.Equal(Json(Port(null, "/dev/ttyS7", 115200, 8, 1, "None", 100, 100, "CRLF")), Json(com1.getObject()));
-        Assert.Equal(new[] { "100", "5", "100", "5" },
-            new[] { "textBox_adcExternOffset", "textBox_adcExternInterval", "textBox_ntcOffset", "textBox_ntcInterval" }.Select(b => Field<TextBox>(form, b).Text).ToArray());
+        Assert.Equal(new[] { "100", "5", "100", "5" }, AdcBoxes(form));
     }
 
     [Fact]
