@@ -1,18 +1,19 @@
 namespace Software_tester
 {
     /// <summary>
-    /// One port entry of config.json.
+    /// One port entry of config.json. Until a file is read into it, it holds DefaultSetting's
+    /// values, which a missing or short config.json leaves in place.
     /// </summary>
     public class ConfigObject
     {
         public string Name { get; set; }
         public string Port { get; set; }
-        public int Baudrate { get; set; }
-        public int DataSize { get; set; }
-        public int StopBits { get; set; }
-        public string Parity { get; set; }
-        public int Timeout { get; set; }
-        public int MaxLenght { get; set; }
-        public string EndMessage { get; set; }
+        public int Baudrate { get; set; } = 115200;
+        public int DataSize { get; set; } = 8;
+        public int StopBits { get; set; } = 1;
+        public string Parity { get; set; } = "None";
+        public int Timeout { get; set; } = 100;
+        public int MaxLenght { get; set; } = 100;
+        public string EndMessage { get; set; } = "CRLF";
     }
 }

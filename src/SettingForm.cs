@@ -152,15 +152,15 @@ namespace Software_tester
         }
         /// <summary>
         /// Expects exactly four port entries in the order host, then channels 1 to 3. A missing
-        /// file throws before the try is reached. A parse error or a short array only shows a
-        /// message, and any entries already read stay filled in.
+        /// file, a parse error or a short array only shows a message, and any entries already
+        /// read stay filled in.
         /// </summary>
         public void ReadConfigJson(ConfigObject[] configReadOut)
         {
             string filename = Application.StartupPath + "//config.json";
-            using (StreamReader sr = new StreamReader(filename))
+            try
             {
-                try
+                using (StreamReader sr = new StreamReader(filename))
                 {
                     string content = sr.ReadToEnd();
                     JArray arr = JArray.Parse(content);
@@ -176,22 +176,22 @@ namespace Software_tester
                         configReadOut[i].EndMessage = arr[i]["EndMessage"].Value<string>();
                     }
                 }
-                catch
-                {
-                    MessageBox.Show(" file config is empty !");
-                }
+            }
+            catch
+            {
+                MessageBox.Show(" file config is empty !");
             }
         }
         /// <summary>
         /// Reads two entries, the external ADC and then the NTC. The text boxes are updated only if
-        /// both entries parse.
+        /// both entries parse; a missing file only shows a message.
         /// </summary>
         public void ReadConfigAdcJson()
         {
             string filename = Application.StartupPath + "//adcConfig.json";
-            using (StreamReader sr = new StreamReader(filename))
+            try
             {
-                try
+                using (StreamReader sr = new StreamReader(filename))
                 {
                     string content = sr.ReadToEnd();
                     JArray arr = JArray.Parse(content);
@@ -206,10 +206,10 @@ namespace Software_tester
                     textBox_ntcOffset.Text = adcConfig[1].Offset;
                     textBox_ntcInterval.Text = adcConfig[1].Interval;
                 }
-                catch
-                {
-                    MessageBox.Show(" file config is empty !");
-                }
+            }
+            catch
+            {
+                MessageBox.Show(" file config is empty !");
             }
         }
 
@@ -228,7 +228,7 @@ namespace Software_tester
             lenght = str.Length;
 
             arr[3] = RS232_ID;
-           int baudrate= myConfigComPort[RS2321_ID].Baudrate;
+           int baudrate= myConfigComPort[RS232_ID + 1].Baudrate;
 
             arr[6] = (Byte)(baudrate >> 24);
             arr[7] = (Byte)(baudrate >> 16);
@@ -383,10 +383,14 @@ namespace Software_tester
             {
                 richTextBox_hostString.Clear();
 
-                // int.Parse throws if a box holds non-numeric text, and that happens before
-                // anything is sent.
-                int adc_offset = int.Parse(textBox_adcExternOffset.Text);
-                int adc_interval = int.Parse(textBox_adcExternInterval.Text);
+                // A box that holds no whole number shows a message and stops the sending there:
+                // before anything for the external ADC boxes, after the external ADC for the NTC.
+                int adc_offset, adc_interval;
+                if (!int.TryParse(textBox_adcExternOffset.Text, out adc_offset) || !int.TryParse(textBox_adcExternInterval.Text, out adc_interval))
+                {
+                    MessageBox.Show("Lỗi giá trị ADC không hợp lệ", "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 Byte[] adc_extern = { 0x55, 0xAA, 0xF2, 0x00, 0x00, 0x03, 0x05, 0x00, 0x0A, 0x03 };
 
                 Byte[] ntc = { 0x55, 0xAA, 0xF2, 0x0A, 0x00, 0x03, 0x01, 0x01, 0xCF, 0x00 };
@@ -401,8 +405,12 @@ namespace Software_tester
                 host_port.Write(adc_extern, 0, adc_extern.Length);
                 System.Threading.Thread.Sleep(100);
 
-                int ntc_offset = int.Parse(textBox_ntcOffset.Text);
-                int ntc_interval = int.Parse(textBox_ntcInterval.Text);
+                int ntc_offset, ntc_interval;
+                if (!int.TryParse(textBox_ntcOffset.Text, out ntc_offset) || !int.TryParse(textBox_ntcInterval.Text, out ntc_interval))
+                {
+                    MessageBox.Show("Lỗi giá trị ADC không hợp lệ", "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 ntc[6] = (byte)(ntc_interval);
                 ntc[7] = (byte)(ntc_offset >> 8);
                 ntc[8] = (byte)(ntc_offset & 0x00ff);

@@ -19,6 +19,7 @@ public class DeviceTests : Ui
     const string Port1Frame = "55 AA F0 00 00 0C 00 00 4B 00 07 02 01 01 2C 14 0D 00 9E";
     const string Port2Frame = "55 AA F0 01 00 0C 00 00 96 00 08 01 02 03 E8 FF 0A 00 91";
     const string Port3Frame = "55 AA F0 02 00 0C 00 00 E1 00 08 02 00 00 00 01 00 00 E9";
+    static readonly string[] SaveFrames = { Port1Frame, Port2Frame, Port3Frame, "55 AA F2 00 00 03 07 01 2C 28", "55 AA F2 0A 00 03 0C 02 01 0D" };
 
     readonly string link = Path.Combine(Path.GetTempPath(), "tester-" + Guid.NewGuid().ToString("N"));
     readonly List<string> received = new List<string>();
@@ -95,7 +96,22 @@ public class DeviceTests : Ui
         Click(setting, "button_SaveConfig");
 
         Assert.True(Pump(() => Received().Length >= 5));
-        Assert.Equal(new[] { Port1Frame, Port2Frame, Port3Frame, "55 AA F2 00 00 03 07 01 2C 28", "55 AA F2 0A 00 03 0C 02 01 0D" }, Received());
+        Assert.Equal(SaveFrames, Received());
+    }
+
+    [Theory]
+    [InlineData("textBox_adcExternOffset", 3)]
+    [InlineData("textBox_ntcInterval", 4)]
+    public void Save_stops_with_a_message_at_an_adc_box_that_holds_no_number(string box, int sent)
+    {
+        Field<TextBox>(setting, box).Text = "";
+
+        Assert.Equal(new[] { "Lỗi giá trị ADC không hợp lệ" }, Messages(() => Click(setting, "button_SaveConfig")));
+
+        Assert.True(Pump(() => Received().Length >= sent));
+        Thread.Sleep(200);
+        Application.DoEvents();
+        Assert.Equal(SaveFrames.Take(sent), Received());
     }
 
     [Fact]

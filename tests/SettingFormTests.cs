@@ -72,15 +72,21 @@ public class SettingFormTests : Ui
     }
 
     [Theory]
-    [InlineData("{}")]
-    [InlineData("[{\"Port\": \"COM1\"}]")]
-    public void A_config_that_is_not_four_ports_says_the_file_is_empty(string content)
+    [InlineData("config.json", "{}")]
+    [InlineData("config.json", "[{\"Port\": \"COM1\"}]")]
+    [InlineData("config.json", null)]
+    [InlineData("adcConfig.json", null)]
+    public void A_missing_file_or_a_config_that_is_not_four_ports_says_the_file_is_empty_and_leaves_the_defaults(string file, string content)
     {
-        File.WriteAllText(StartupFile("config.json"), content);
+        if (content == null) File.Delete(StartupFile(file)); else File.WriteAllText(StartupFile(file), content);
 
         SettingForm form = null;
         Assert.Equal(new[] { " file config is empty !" }, Messages(() => form = ShowSettingForm()));
-        form.Dispose();     // closing would save the empty fields, which int.Parse refuses
+        Assert.Equal(new[] { "100", "10", "100", "10" }, AdcBoxes(form));
+        form.Close();
+
+        ConfigObject port3 = JArray.Parse(File.ReadAllText(StartupFile("config.json")))[3].ToObject<ConfigObject>();
+        Assert.Equal(Json(Port("PORT-3", port3.Port, 115200, 8, 1, "None", 100, 100, "CRLF")), Json(port3));
     }
 
     [Fact]
