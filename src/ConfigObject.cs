@@ -1,8 +1,8 @@
 namespace Software_tester
 {
     /// <summary>
-    /// One port entry of config.json. Until a file is read into it, it holds DefaultSetting's
-    /// values, which a missing or short config.json leaves in place.
+    /// One port entry of config.json. Its starting values are the defaults: DefaultSetting shows
+    /// them, and a missing or short config.json leaves them in place.
     /// </summary>
     public class ConfigObject
     {

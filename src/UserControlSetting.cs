@@ -61,15 +61,12 @@ namespace Software_tester
             return config;
         }
 
+        /// <summary>
+        /// Shows the values a new ConfigObject starts with, keeping the port.
+        /// </summary>
         public void DefaultSetting()
         {
-            comboBox_baudrate.SelectedItem = "115200";
-            comboBox_dataSize.SelectedItem = "8";
-            comboBox_stopBits.SelectedItem = "1";
-            comboBox_parity.SelectedItem = "None";
-            numericUpDown_timeout.Value = 100;
-            numericUpDown_maxLenght.Value = 100;
-            comboBox_endMessage.SelectedItem = "CRLF";
+            passObject(new ConfigObject { Port = comboBox_port.Text });
         }
 
         public void DisableButton() { button_set.Enabled = false; }
